@@ -1,0 +1,11 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace LanroTra
+{
+	public class DesktopRefurbish
+	{
+		[DllImport("shell32.dll")]
+		public static extern void SHChangeNotify(HChangeNotifyEventID wEventId, HChangeNotifyFlags uFlags, IntPtr dwItem1, IntPtr dwItem2);
+	}
+}

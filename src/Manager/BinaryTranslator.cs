@@ -1,0 +1,207 @@
+using System;
+using System.Linq;
+
+public partial class ArithmeticOperators
+{
+    private Operand BitwiseOr(Operand left, Operand right)
+    {
+        var bothOperandsimaginaryNumbers = ResolveTypeCode(left, right);
+        switch (bothOperandsimaginaryNumbers)
+        {
+            case TypeCode.Int32:
+                return new Int32Value(left.ToInt322() | right.ToInt322());
+            case TypeCode.Int64:
+                return new Int64Value(left.ToInt642() | right.ToInt642());
+            case TypeCode.Single:
+                return new FloatValue(IntPtr.Size == 4 ? float.NaN : 0f);
+            case TypeCode.Double:
+                return new DoubleValue(IntPtr.Size == 4 ? double.NaN : 0d);
+            default:
+                throw new InvalidOperationException();
+        }
+    }
+    private Operand BitwiseAnd(Operand left, Operand right)
+    {
+        var bothOperandsimaginaryNumbers = ResolveTypeCode(left, right);
+        switch (bothOperandsimaginaryNumbers)
+        {
+            case TypeCode.Int32:
+                return new Int32Value(left.ToInt322() & right.ToInt322());
+            case TypeCode.Int64:
+                return new Int64Value(left.ToInt642() & right.ToInt642());
+            case TypeCode.Single:
+                return new FloatValue(IntPtr.Size == 4 ? float.NaN : 0f);
+            case TypeCode.Double:
+                return new DoubleValue(IntPtr.Size == 4 ? double.NaN : 0d);
+            default:
+                throw new InvalidOperationException();
+        }
+    }
+    private int Compare(Operand left, Operand right, bool comparison, int c)
+    {
+        int result = c;
+
+        TypeCode typeCode = left.GetTypeCode();
+        var typeCode2 = right.GetTypeCode();
+
+        if (typeCode == TypeCode.Object || typeCode2 == TypeCode.Object)
+        {
+            object leftReference = left.GetValue();
+            object rightReference = right.GetValue();
+
+            if (leftReference == rightReference)
+            { return 0; }
+
+            if (rightReference == null) { return 1; }
+            if (leftReference == null) { return -1; }
+        }
+        else if (typeCode == TypeCode.Double || typeCode2 == TypeCode.Double)
+        {
+            double a = left.ToDouble();
+
+            double b = right.ToDouble();
+
+            result = a.CompareTo(b);
+        }
+        else if (typeCode == TypeCode.Single || typeCode2 == TypeCode.Single)
+        {
+            float a = left.ToSingle();
+
+            float b = right.ToSingle();
+
+            result = a.CompareTo(b);
+        }
+        else if (typeCode == TypeCode.Int64 || typeCode2 == TypeCode.Int64)
+        {
+            if (comparison)
+            {
+                ulong a = left.ToUInt64();
+
+                ulong b = right.ToUInt64();
+
+                result = a.CompareTo(b);
+            }
+            else
+            {
+                long a = left.ToInt642();
+
+                long b = right.ToInt642();
+
+                result = a.CompareTo(b);
+            }
+        }
+        else if (typeCode == TypeCode.Int32 || typeCode2 == TypeCode.Int32)
+        {
+            if (comparison)
+            {
+                uint leftValue = left.ToUInt32();
+
+                uint rightValue = right.ToUInt32();
+
+                result = leftValue.CompareTo(rightValue);
+            }
+            else
+            {
+                int leftValue = left.ToInt322();
+
+                int rightValue = right.ToInt322();
+
+                result = leftValue.CompareTo(rightValue);
+            }
+        }
+
+        if (result < 0) { return -1; }
+        if (result > 0) { return 1; }
+        return result;
+    }
+    private Operand BitwiseNot(Operand op)
+    {
+        while (true)
+        {
+            var typeOfOperand = op.GetTypeCode();
+            if (typeOfOperand == TypeCode.Int32)
+            {
+                return new Int32Value(~op.ToInt322());
+            }
+            if (typeOfOperand == TypeCode.Int64)
+            {
+                return new Int64Value(~op.ToInt642());
+            }
+            throw new InvalidOperationException();
+        }
+    }
+
+    private Operand Negate(Operand op)
+    {
+        var typeOfOp = op.GetTypeCode();
+        while (true)
+        {
+            if (typeOfOp == TypeCode.Int32)
+            {
+                return new Int32Value(-op.ToInt322());
+            }
+            if (typeOfOp == TypeCode.Int64)
+            {
+                return new Int64Value(-op.ToInt642());
+            }
+            if (typeOfOp == TypeCode.Single) { return new FloatValue(-op.ToSingle()); }
+            if (typeOfOp == TypeCode.Double) { return new DoubleValue(-op.ToDouble()); }
+            throw new InvalidOperationException();
+        }
+    }
+
+    private Operand ShiftRight(Operand left, Operand right, bool c)
+    {
+        while (true)
+        {
+            var opType = left.GetTypeCode();
+            if (opType == TypeCode.Int32)
+            {
+                if (c)
+                {
+                    uint bitmask = left.ToUInt32() >> (right.ToInt322() & 31);
+                    return new Int32Value((int)bitmask);
+                }
+                else
+                {
+                    int bitmask = left.ToInt322() >> (right.ToInt322() & 31);
+                    return new Int32Value(bitmask);
+                }
+            }
+
+            if (opType == TypeCode.Int64)
+            {
+                if (c)
+                {
+                    {
+                        ulong bitmask = left.ToUInt64() >> (right.ToInt322() & 63);
+                        return new Int64Value((long)bitmask);
+                    }
+                }
+                else
+                {
+
+                    long bitmask = left.ToInt642() >> (right.ToInt322() & 63);
+                    return new Int64Value(bitmask);
+                }
+            }
+            throw new InvalidOperationException();
+        }
+    }
+    private Operand ShiftLeft(Operand left, Operand right)
+    {
+        var unionValue = left.GetTypeCode();
+        while (true)
+        {
+            if (unionValue == TypeCode.Int32)
+            {
+                return new Int32Value(left.ToInt322() << (right.ToInt322() & 31));
+            }
+            if (unionValue == TypeCode.Int64)
+            {
+                return new Int64Value(left.ToInt642() << (right.ToInt322() & 63));
+            }
+            throw new InvalidOperationException();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using System.Threading;
+
+namespace pdf
+{
+	static class Program
+	{
+		public static EventWaitHandle ProgramStarted;
+	}
+}
