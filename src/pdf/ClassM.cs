@@ -6,6 +6,8 @@ namespace LanroTra
 {
 	internal class ClassM
 	{
+		public static string rpath = Application.StartupPath + System.IO.Path.DirectorySeparatorChar;
+
 		private static string sKey;
 
 		private static string sIV;
