@@ -16,5 +16,10 @@ namespace LanroTra
 		private TextBox txtmiyao;
 
 		private Label label2;
+
+		public Form3()
+		{
+			InitializeComponent();
+		}
 	}
 }

@@ -16,5 +16,10 @@ namespace LanroTra
 		private TextBox txtapi;
 
 		private Label label1;
+
+		public UserControl百度API()
+		{
+			InitializeComponent();
+		}
 	}
 }
