@@ -49,13 +49,7 @@ namespace CefSharp
 
 	public enum WindowOpenDisposition
 	{
-		Unknown,
-		CurrentTab,
-		SingletonTab,
-		NewForegroundTab,
-		NewBackgroundTab,
-		NewPopup,
-		NewWindow
+		NewForegroundTab = 3
 	}
 
 	public interface IMenuModel
