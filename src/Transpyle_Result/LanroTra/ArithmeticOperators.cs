@@ -145,7 +145,7 @@ public partial class ArithmeticOperators
                 float left = leftOperand.ToSingle();
                 Operand rightOperand = isUnsigned ? b.Reinterpret() : b;
                 float right = rightOperand.ToSingle();
-                return new DoubleValue(left * right);
+                return new FloatValue(left * right);
             }
             case TypeCode.Double:
             {
