@@ -150,14 +150,14 @@ public partial class ArithmeticOperators
             return inner.ToInt16();
         }
 
-        public override int ToInt322()
+        public override int ToInt32()
         {
-            return inner.ToInt322();
+            return inner.ToInt32();
         }
 
-        public override long ToInt642()
+        public override long ToInt64()
         {
-            return inner.ToInt642();
+            return inner.ToInt64();
         }
 
         public override byte ToByte()
@@ -267,14 +267,14 @@ public partial class ArithmeticOperators
             return inner.ToInt16();
         }
 
-        public override int ToInt322()
+        public override int ToInt32()
         {
-            return inner.ToInt322();
+            return inner.ToInt32();
         }
 
-        public override long ToInt642()
+        public override long ToInt64()
         {
-            return inner.ToInt642();
+            return inner.ToInt64();
         }
 
         public override byte ToByte()
@@ -404,9 +404,9 @@ public partial class ArithmeticOperators
             return inner.ToUInt16();
         }
 
-        public override int ToInt322()
+        public override int ToInt32()
         {
-            return inner.ToInt322();
+            return inner.ToInt32();
         }
 
         public override uint ToUInt32()
@@ -414,9 +414,9 @@ public partial class ArithmeticOperators
             return inner.ToUInt32();
         }
 
-        public override long ToInt642()
+        public override long ToInt64()
         {
-            return inner.ToInt642();
+            return inner.ToInt64();
         }
 
         public override ulong ToUInt64()
@@ -439,11 +439,11 @@ public partial class ArithmeticOperators
             long value;
             if (IntPtr.Size == 4)
             {
-                value = ToInt322();
+                value = ToInt32();
             }
             else
             {
-                value = ToInt642();
+                value = ToInt64();
             }
             return new IntPtr(value);
         }
@@ -558,12 +558,12 @@ public partial class ArithmeticOperators
             return Marshal.ReadInt16(pointer);
         }
 
-        public override int ToInt322()
+        public override int ToInt32()
         {
             return Marshal.ReadInt32(pointer);
         }
 
-        public override long ToInt642()
+        public override long ToInt64()
         {
             return Marshal.ReadInt64(pointer);
         }

@@ -19,8 +19,8 @@ public partial class ArithmeticOperators
                 }
                 else
                 {
-                    int left = a.ToInt322();
-                    int right = b.ToInt322();
+                    int left = a.ToInt32();
+                    int right = b.ToInt32();
                     result = isChecked ? checked(left - right) : unchecked(left - right);
                 }
                 return new Int32Value(result);
@@ -36,13 +36,13 @@ public partial class ArithmeticOperators
                 }
                 else
                 {
-                    int left = a.ToInt322();
-                    int right = b.ToInt322();
+                    int left = a.ToInt32();
+                    int right = b.ToInt32();
                     offset = isChecked ? checked(left - right) : unchecked(left - right);
                 }
-                BoxedValue2 pointer = a.GetTypeCode() == typeCode ? (BoxedValue2)a : (BoxedValue2)b;
+                BoxedValue pointer = a.GetTypeCode() == typeCode ? (BoxedValue)a : (BoxedValue)b;
                 void* address = new IntPtr(offset).ToPointer();
-                return new BoxedValue2(Pointer.Box(address, pointer.GetBoxedType()), pointer.GetBoxedType());
+                return new BoxedValue(Pointer.Box(address, pointer.GetBoxedType()), pointer.GetBoxedType());
             }
             case TypeCode.Int64:
             {
@@ -55,8 +55,8 @@ public partial class ArithmeticOperators
                 }
                 else
                 {
-                    long left = a.ToInt642();
-                    long right = b.ToInt642();
+                    long left = a.ToInt64();
+                    long right = b.ToInt64();
                     result = isChecked ? checked(left - right) : unchecked(left - right);
                 }
                 return new Int64Value(result);
@@ -72,13 +72,13 @@ public partial class ArithmeticOperators
                 }
                 else
                 {
-                    long left = a.ToInt642();
-                    long right = b.ToInt642();
+                    long left = a.ToInt64();
+                    long right = b.ToInt64();
                     offset = isChecked ? checked(left - right) : unchecked(left - right);
                 }
-                BoxedValue2 pointer = a.GetTypeCode() == typeCode ? (BoxedValue2)a : (BoxedValue2)b;
+                BoxedValue pointer = a.GetTypeCode() == typeCode ? (BoxedValue)a : (BoxedValue)b;
                 void* address = new IntPtr(offset).ToPointer();
-                return new BoxedValue2(Pointer.Box(address, pointer.GetBoxedType()), pointer.GetBoxedType());
+                return new BoxedValue(Pointer.Box(address, pointer.GetBoxedType()), pointer.GetBoxedType());
             }
             case TypeCode.Single:
             {
@@ -116,8 +116,8 @@ public partial class ArithmeticOperators
                 }
                 else
                 {
-                    int left = a.ToInt322();
-                    int right = b.ToInt322();
+                    int left = a.ToInt32();
+                    int right = b.ToInt32();
                     result = isChecked ? checked(left * right) : unchecked(left * right);
                 }
                 return new Int32Value(result);
@@ -133,8 +133,8 @@ public partial class ArithmeticOperators
                 }
                 else
                 {
-                    long left = a.ToInt642();
-                    long right = b.ToInt642();
+                    long left = a.ToInt64();
+                    long right = b.ToInt64();
                     result = isChecked ? checked(left * right) : unchecked(left * right);
                 }
                 return new Int64Value(result);
@@ -175,8 +175,8 @@ public partial class ArithmeticOperators
                 }
                 else
                 {
-                    int left = a.ToInt322();
-                    int right = b.ToInt322();
+                    int left = a.ToInt32();
+                    int right = b.ToInt32();
                     result = left / right;
                 }
                 return new Int32Value(result);
@@ -192,8 +192,8 @@ public partial class ArithmeticOperators
                 }
                 else
                 {
-                    long left = a.ToInt642();
-                    long right = b.ToInt642();
+                    long left = a.ToInt64();
+                    long right = b.ToInt64();
                     result = left / right;
                 }
                 return new Int64Value(result);
@@ -232,8 +232,8 @@ public partial class ArithmeticOperators
                 }
                 else
                 {
-                    int left = a.ToInt322();
-                    int right = b.ToInt322();
+                    int left = a.ToInt32();
+                    int right = b.ToInt32();
                     return new Int32Value(left % right);
                 }
             case TypeCode.Int64:
@@ -245,8 +245,8 @@ public partial class ArithmeticOperators
                 }
                 else
                 {
-                    long left = a.ToInt642();
-                    long right = b.ToInt642();
+                    long left = a.ToInt64();
+                    long right = b.ToInt64();
                     return new Int64Value(left % right);
                 }
             default:
@@ -260,14 +260,14 @@ public partial class ArithmeticOperators
         {
             case TypeCode.Int32:
             {
-                int left = a.ToInt322();
-                int right = b.ToInt322();
+                int left = a.ToInt32();
+                int right = b.ToInt32();
                 return new Int32Value(left ^ right);
             }
             case TypeCode.Int64:
             {
-                long left = a.ToInt642();
-                long right = b.ToInt642();
+                long left = a.ToInt64();
+                long right = b.ToInt64();
                 return new Int64Value(left ^ right);
             }
             case TypeCode.Single:

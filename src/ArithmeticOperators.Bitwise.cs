@@ -9,9 +9,9 @@ public partial class ArithmeticOperators
         switch (bothOperandsimaginaryNumbers)
         {
             case TypeCode.Int32:
-                return new Int32Value(left.ToInt322() | right.ToInt322());
+                return new Int32Value(left.ToInt32() | right.ToInt32());
             case TypeCode.Int64:
-                return new Int64Value(left.ToInt642() | right.ToInt642());
+                return new Int64Value(left.ToInt64() | right.ToInt64());
             case TypeCode.Single:
                 return new FloatValue(IntPtr.Size == 4 ? float.NaN : 0f);
             case TypeCode.Double:
@@ -26,9 +26,9 @@ public partial class ArithmeticOperators
         switch (bothOperandsimaginaryNumbers)
         {
             case TypeCode.Int32:
-                return new Int32Value(left.ToInt322() & right.ToInt322());
+                return new Int32Value(left.ToInt32() & right.ToInt32());
             case TypeCode.Int64:
-                return new Int64Value(left.ToInt642() & right.ToInt642());
+                return new Int64Value(left.ToInt64() & right.ToInt64());
             case TypeCode.Single:
                 return new FloatValue(IntPtr.Size == 4 ? float.NaN : 0f);
             case TypeCode.Double:
@@ -83,9 +83,9 @@ public partial class ArithmeticOperators
             }
             else
             {
-                long a = left.ToInt642();
+                long a = left.ToInt64();
 
-                long b = right.ToInt642();
+                long b = right.ToInt64();
 
                 result = a.CompareTo(b);
             }
@@ -102,9 +102,9 @@ public partial class ArithmeticOperators
             }
             else
             {
-                int leftValue = left.ToInt322();
+                int leftValue = left.ToInt32();
 
-                int rightValue = right.ToInt322();
+                int rightValue = right.ToInt32();
 
                 result = leftValue.CompareTo(rightValue);
             }
@@ -121,11 +121,11 @@ public partial class ArithmeticOperators
             var typeOfOperand = op.GetTypeCode();
             if (typeOfOperand == TypeCode.Int32)
             {
-                return new Int32Value(~op.ToInt322());
+                return new Int32Value(~op.ToInt32());
             }
             if (typeOfOperand == TypeCode.Int64)
             {
-                return new Int64Value(~op.ToInt642());
+                return new Int64Value(~op.ToInt64());
             }
             throw new InvalidOperationException();
         }
@@ -138,11 +138,11 @@ public partial class ArithmeticOperators
         {
             if (typeOfOp == TypeCode.Int32)
             {
-                return new Int32Value(-op.ToInt322());
+                return new Int32Value(-op.ToInt32());
             }
             if (typeOfOp == TypeCode.Int64)
             {
-                return new Int64Value(-op.ToInt642());
+                return new Int64Value(-op.ToInt64());
             }
             if (typeOfOp == TypeCode.Single) { return new FloatValue(-op.ToSingle()); }
             if (typeOfOp == TypeCode.Double) { return new DoubleValue(-op.ToDouble()); }
@@ -159,12 +159,12 @@ public partial class ArithmeticOperators
             {
                 if (c)
                 {
-                    uint bitmask = left.ToUInt32() >> (right.ToInt322() & 31);
+                    uint bitmask = left.ToUInt32() >> (right.ToInt32() & 31);
                     return new Int32Value((int)bitmask);
                 }
                 else
                 {
-                    int bitmask = left.ToInt322() >> (right.ToInt322() & 31);
+                    int bitmask = left.ToInt32() >> (right.ToInt32() & 31);
                     return new Int32Value(bitmask);
                 }
             }
@@ -174,14 +174,14 @@ public partial class ArithmeticOperators
                 if (c)
                 {
                     {
-                        ulong bitmask = left.ToUInt64() >> (right.ToInt322() & 63);
+                        ulong bitmask = left.ToUInt64() >> (right.ToInt32() & 63);
                         return new Int64Value((long)bitmask);
                     }
                 }
                 else
                 {
 
-                    long bitmask = left.ToInt642() >> (right.ToInt322() & 63);
+                    long bitmask = left.ToInt64() >> (right.ToInt32() & 63);
                     return new Int64Value(bitmask);
                 }
             }
@@ -195,11 +195,11 @@ public partial class ArithmeticOperators
         {
             if (unionValue == TypeCode.Int32)
             {
-                return new Int32Value(left.ToInt322() << (right.ToInt322() & 31));
+                return new Int32Value(left.ToInt32() << (right.ToInt32() & 31));
             }
             if (unionValue == TypeCode.Int64)
             {
-                return new Int64Value(left.ToInt642() << (right.ToInt322() & 63));
+                return new Int64Value(left.ToInt64() << (right.ToInt32() & 63));
             }
             throw new InvalidOperationException();
         }
