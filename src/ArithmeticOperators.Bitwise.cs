@@ -5,8 +5,8 @@ public partial class ArithmeticOperators
 {
     private Operand BitwiseOr(Operand left, Operand right)
     {
-        var bothOperandsimaginaryNumbers = ResolveTypeCode(left, right);
-        switch (bothOperandsimaginaryNumbers)
+        var typeCode = ResolveTypeCode(left, right);
+        switch (typeCode)
         {
             case TypeCode.Int32:
                 return new Int32Value(left.ToInt32() | right.ToInt32());
@@ -22,8 +22,8 @@ public partial class ArithmeticOperators
     }
     private Operand BitwiseAnd(Operand left, Operand right)
     {
-        var bothOperandsimaginaryNumbers = ResolveTypeCode(left, right);
-        switch (bothOperandsimaginaryNumbers)
+        var typeCode = ResolveTypeCode(left, right);
+        switch (typeCode)
         {
             case TypeCode.Int32:
                 return new Int32Value(left.ToInt32() & right.ToInt32());
@@ -37,9 +37,9 @@ public partial class ArithmeticOperators
                 throw new InvalidOperationException();
         }
     }
-    private int Compare(Operand left, Operand right, bool comparison, int c)
+    private int Compare(Operand left, Operand right, bool isUnsigned, int defaultResult)
     {
-        int result = c;
+        int result = defaultResult;
 
         TypeCode typeCode = left.GetTypeCode();
         var typeCode2 = right.GetTypeCode();
@@ -73,7 +73,7 @@ public partial class ArithmeticOperators
         }
         else if (typeCode == TypeCode.Int64 || typeCode2 == TypeCode.Int64)
         {
-            if (comparison)
+            if (isUnsigned)
             {
                 ulong a = left.ToUInt64();
 
@@ -92,7 +92,7 @@ public partial class ArithmeticOperators
         }
         else if (typeCode == TypeCode.Int32 || typeCode2 == TypeCode.Int32)
         {
-            if (comparison)
+            if (isUnsigned)
             {
                 uint leftValue = left.ToUInt32();
 
@@ -150,39 +150,39 @@ public partial class ArithmeticOperators
         }
     }
 
-    private Operand ShiftRight(Operand left, Operand right, bool c)
+    private Operand ShiftRight(Operand left, Operand right, bool isUnsigned)
     {
         while (true)
         {
             var opType = left.GetTypeCode();
             if (opType == TypeCode.Int32)
             {
-                if (c)
+                if (isUnsigned)
                 {
-                    uint bitmask = left.ToUInt32() >> (right.ToInt32() & 31);
-                    return new Int32Value((int)bitmask);
+                    uint result = left.ToUInt32() >> (right.ToInt32() & 31);
+                    return new Int32Value((int)result);
                 }
                 else
                 {
-                    int bitmask = left.ToInt32() >> (right.ToInt32() & 31);
-                    return new Int32Value(bitmask);
+                    int result = left.ToInt32() >> (right.ToInt32() & 31);
+                    return new Int32Value(result);
                 }
             }
 
             if (opType == TypeCode.Int64)
             {
-                if (c)
+                if (isUnsigned)
                 {
                     {
-                        ulong bitmask = left.ToUInt64() >> (right.ToInt32() & 63);
-                        return new Int64Value((long)bitmask);
+                        ulong result = left.ToUInt64() >> (right.ToInt32() & 63);
+                        return new Int64Value((long)result);
                     }
                 }
                 else
                 {
 
-                    long bitmask = left.ToInt64() >> (right.ToInt32() & 63);
-                    return new Int64Value(bitmask);
+                    long result = left.ToInt64() >> (right.ToInt32() & 63);
+                    return new Int64Value(result);
                 }
             }
             throw new InvalidOperationException();
@@ -190,14 +190,14 @@ public partial class ArithmeticOperators
     }
     private Operand ShiftLeft(Operand left, Operand right)
     {
-        var unionValue = left.GetTypeCode();
+        var typeCode = left.GetTypeCode();
         while (true)
         {
-            if (unionValue == TypeCode.Int32)
+            if (typeCode == TypeCode.Int32)
             {
                 return new Int32Value(left.ToInt32() << (right.ToInt32() & 31));
             }
-            if (unionValue == TypeCode.Int64)
+            if (typeCode == TypeCode.Int64)
             {
                 return new Int64Value(left.ToInt64() << (right.ToInt32() & 63));
             }
