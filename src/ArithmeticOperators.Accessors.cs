@@ -90,8 +90,7 @@ public partial class ArithmeticOperators
 
         public override IntPtr ToIntPtr()
         {
-            RuntimeMethodHandle handle = methodBase.MethodHandle;
-            return handle.GetFunctionPointer();
+            return methodBase.MethodHandle.GetFunctionPointer();
         }
     }
 

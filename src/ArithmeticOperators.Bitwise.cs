@@ -116,92 +116,77 @@ public partial class ArithmeticOperators
     }
     private Operand BitwiseNot(Operand op)
     {
-        while (true)
+        var typeOfOperand = op.GetTypeCode();
+        if (typeOfOperand == TypeCode.Int32)
         {
-            var typeOfOperand = op.GetTypeCode();
-            if (typeOfOperand == TypeCode.Int32)
-            {
-                return new Int32Value(~op.ToInt32());
-            }
-            if (typeOfOperand == TypeCode.Int64)
-            {
-                return new Int64Value(~op.ToInt64());
-            }
-            throw new InvalidOperationException();
+            return new Int32Value(~op.ToInt32());
         }
+        if (typeOfOperand == TypeCode.Int64)
+        {
+            return new Int64Value(~op.ToInt64());
+        }
+        throw new InvalidOperationException();
     }
 
     private Operand Negate(Operand op)
     {
         var typeOfOp = op.GetTypeCode();
-        while (true)
+        if (typeOfOp == TypeCode.Int32)
         {
-            if (typeOfOp == TypeCode.Int32)
-            {
-                return new Int32Value(-op.ToInt32());
-            }
-            if (typeOfOp == TypeCode.Int64)
-            {
-                return new Int64Value(-op.ToInt64());
-            }
-            if (typeOfOp == TypeCode.Single) { return new FloatValue(-op.ToSingle()); }
-            if (typeOfOp == TypeCode.Double) { return new DoubleValue(-op.ToDouble()); }
-            throw new InvalidOperationException();
+            return new Int32Value(-op.ToInt32());
         }
+        if (typeOfOp == TypeCode.Int64)
+        {
+            return new Int64Value(-op.ToInt64());
+        }
+        if (typeOfOp == TypeCode.Single) { return new FloatValue(-op.ToSingle()); }
+        if (typeOfOp == TypeCode.Double) { return new DoubleValue(-op.ToDouble()); }
+        throw new InvalidOperationException();
     }
 
     private Operand ShiftRight(Operand left, Operand right, bool isUnsigned)
     {
-        while (true)
+        var opType = left.GetTypeCode();
+        if (opType == TypeCode.Int32)
         {
-            var opType = left.GetTypeCode();
-            if (opType == TypeCode.Int32)
+            if (isUnsigned)
             {
-                if (isUnsigned)
-                {
-                    uint result = left.ToUInt32() >> (right.ToInt32() & 31);
-                    return new Int32Value((int)result);
-                }
-                else
-                {
-                    int result = left.ToInt32() >> (right.ToInt32() & 31);
-                    return new Int32Value(result);
-                }
+                uint result = left.ToUInt32() >> (right.ToInt32() & 31);
+                return new Int32Value((int)result);
             }
-
-            if (opType == TypeCode.Int64)
+            else
             {
-                if (isUnsigned)
-                {
-                    {
-                        ulong result = left.ToUInt64() >> (right.ToInt32() & 63);
-                        return new Int64Value((long)result);
-                    }
-                }
-                else
-                {
-
-                    long result = left.ToInt64() >> (right.ToInt32() & 63);
-                    return new Int64Value(result);
-                }
+                int result = left.ToInt32() >> (right.ToInt32() & 31);
+                return new Int32Value(result);
             }
-            throw new InvalidOperationException();
         }
+
+        if (opType == TypeCode.Int64)
+        {
+            if (isUnsigned)
+            {
+                ulong result = left.ToUInt64() >> (right.ToInt32() & 63);
+                return new Int64Value((long)result);
+            }
+            else
+            {
+                long result = left.ToInt64() >> (right.ToInt32() & 63);
+                return new Int64Value(result);
+            }
+        }
+        throw new InvalidOperationException();
     }
     private Operand ShiftLeft(Operand left, Operand right)
     {
         var typeCode = left.GetTypeCode();
-        while (true)
+        if (typeCode == TypeCode.Int32)
         {
-            if (typeCode == TypeCode.Int32)
-            {
-                return new Int32Value(left.ToInt32() << (right.ToInt32() & 31));
-            }
-            if (typeCode == TypeCode.Int64)
-            {
-                return new Int64Value(left.ToInt64() << (right.ToInt32() & 63));
-            }
-            throw new InvalidOperationException();
+            return new Int32Value(left.ToInt32() << (right.ToInt32() & 31));
         }
+        if (typeCode == TypeCode.Int64)
+        {
+            return new Int64Value(left.ToInt64() << (right.ToInt32() & 63));
+        }
+        throw new InvalidOperationException();
     }
 }
