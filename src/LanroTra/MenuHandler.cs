@@ -8,21 +8,21 @@ namespace LanroTra
 {
 	public partial class MenuHandler : IContextMenuHandler
 	{
-		public delegate void deleEventcxfy();
+		public delegate void RetranslateHandler();
 
-		public delegate void deleEventfzyw();
+		public delegate void CopyOriginalHandler();
 
-		public delegate void deleEventfzywhyw();
+		public delegate void CopyOriginalAndTranslationHandler();
 
-		public delegate void deleEventfzyyw();
+		public delegate void CopyTranslationHandler();
 
-		public event deleEventcxfy RetranslateRequested;
+		public event RetranslateHandler RetranslateRequested;
 
-		public event deleEventfzyw CopyOriginalRequested;
+		public event CopyOriginalHandler CopyOriginalRequested;
 
-		public event deleEventfzyyw CopyTranslationRequested;
+		public event CopyTranslationHandler CopyTranslationRequested;
 
-		public event deleEventfzywhyw CopyOriginalAndTranslationRequested;
+		public event CopyOriginalAndTranslationHandler CopyOriginalAndTranslationRequested;
 
 		[DllImport("user32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 		public static extern void keybd_event(Keys bVk, byte bScan, uint dwFlags, uint dwExtraInfo);
